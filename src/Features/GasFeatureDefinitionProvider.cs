@@ -9,10 +9,10 @@ namespace Zalvotia.Ics.Gas.Features
     {
         public override void Define(IFeatureDefinitionContext context)
         {
-            var schoolJadeGroup = context.AddGroup(GasFeatures.GroupName, L("Gas"));
+            var gasFeatureGroup = context.AddGroup(GasFeatures.GroupName, L("Gas"));
             // The default is the string "False", so the module is off until the value is set. The
             // toggle type limits the value to true or false.
-            schoolJadeGroup.AddFeature(GasFeatures.EnableModule, false.ToString(), L("Feature:EnableModule"), L("Feature:EnableModuleDescription"), new ToggleStringValueType(), true);
+            gasFeatureGroup.AddFeature(GasFeatures.EnableModule, false.ToString(), L("Feature:EnableModule"), L("Feature:EnableModuleDescription"), new ToggleStringValueType(), true);
         }
 
         /// <summary>
