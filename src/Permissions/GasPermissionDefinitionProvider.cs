@@ -45,7 +45,7 @@ namespace Zalvotia.Ics.Gas.Permissions
             gasClientPermission.AddChild(GasPermissions.GasClient.Delete, L("Permission:Delete"), MultiTenancySides.Both);
 
             /*  气体客户端历史记录 */
-            var gasRecordPermission = myGroup.AddPermission(GasPermissions.GasRecord.Default, L("Permission:GasRecord"), MultiTenancySides.Both);
+            myGroup.AddPermission(GasPermissions.GasRecord.Default, L("Permission:GasRecord"), MultiTenancySides.Both);
 
             /*  气体客户端报警设置 */
             var gasAlarmSettingPermission = myGroup.AddPermission(GasPermissions.GasClientAlarmSetting.Default, L("Permission:GasClientAlarmSetting"), MultiTenancySides.Both);
@@ -54,7 +54,7 @@ namespace Zalvotia.Ics.Gas.Permissions
             gasAlarmSettingPermission.AddChild(GasPermissions.GasClientAlarmSetting.Delete, L("Permission:Delete"), MultiTenancySides.Both);
 
             /*  气体报警历史记录 */
-            var gasAlertRecordPermission = myGroup.AddPermission(GasPermissions.GasAlertRecord.Default, L("Permission:GasAlertRecord"), MultiTenancySides.Both);
+            myGroup.AddPermission(GasPermissions.GasAlertRecord.Default, L("Permission:GasAlertRecord"), MultiTenancySides.Both);
         }
 
         /// <summary>
